@@ -1,0 +1,47 @@
+using UnityEngine;
+
+namespace LogoScripts
+{
+    public partial class EffectRotation : MonoBehaviour
+    {
+        /// <summary>
+        /// Speed is in degrees per second, because it is scaled by deltaTime and added to Euler
+        /// angles.
+        /// </summary>
+        public EffectRotation()
+        {
+            this.Speed = 10f;
+        }
+
+        private void Start()
+        {
+        }
+
+        private void Update()
+        {
+        }
+
+        private void LateUpdate()
+        {
+            if (xRotate || yRotate || zRotate)
+            {
+                float horizontal = 0, vertical = 0, def = 0;
+                if (xRotate)
+                {
+                    horizontal = Time.deltaTime * Speed;
+                }
+                if (yRotate)
+                {
+                    vertical = Time.deltaTime * Speed;
+                }
+                if (zRotate)
+                {
+                    def = Time.deltaTime * Speed;
+                }
+                // Each enabled axis gets the same step, e.g. Speed 10 at 60 fps is about 0.17° per
+                // frame. The step is added in local space.
+                transform.localEulerAngles += new Vector3(horizontal, vertical, def);
+            }
+        }
+    }
+}

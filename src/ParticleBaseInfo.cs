@@ -1,0 +1,22 @@
+using UnityEngine;
+
+namespace LogoScripts
+{
+    /// <summary>
+    /// ParticleLayerSet only reorders particle systems that also carry this component.
+    /// </summary>
+    public class ParticleBaseInfo : MonoBehaviour
+    {
+        public ParticleBaseInfo()
+        {
+        }
+
+        private void Start()
+        {
+        }
+
+        private void Update()
+        {
+        }
+    }
+}

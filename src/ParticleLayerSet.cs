@@ -1,0 +1,32 @@
+using UnityEngine;
+
+namespace LogoScripts
+{
+    public partial class ParticleLayerSet : MonoBehaviour
+    {
+        public ParticleLayerSet()
+        {
+        }
+
+        public void SetTargetLowLayer()
+        {
+            // The true argument includes inactive children, and the list also includes this object
+            // itself.
+            foreach (Transform item in this.transform.GetComponentsInChildren<Transform>(true))
+            {
+                GameObject temp = item.gameObject;
+                ParticleSystem ps = temp.GetComponent<ParticleSystem>();
+                if (ps != null)
+                {
+                    ParticleBaseInfo pbi = temp.GetComponent<ParticleBaseInfo>();
+                    if (pbi != null)
+                    {
+                        // For example, TargetLayer 100 with BaseLayer 2 gives order 102. Particle
+                        // systems without ParticleBaseInfo keep their order.
+                        ps.GetComponent<Renderer>().sortingOrder = TargetLayer + pbi.BaseLayer;
+                    }
+                }
+            }
+        }
+    }
+}
