@@ -4,10 +4,16 @@ namespace LogoScripts
 {
     public partial class EffectRotation : MonoBehaviour
     {
+        public bool xRotate;
+        public bool yRotate;
+        public bool zRotate;
+
         /// <summary>
         /// Speed is in degrees per second, because it is scaled by deltaTime and added to Euler
         /// angles.
         /// </summary>
+        public float Speed;
+
         public EffectRotation()
         {
             this.Speed = 10f;

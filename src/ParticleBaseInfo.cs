@@ -7,6 +7,8 @@ namespace LogoScripts
     /// </summary>
     public class ParticleBaseInfo : MonoBehaviour
     {
+        public int BaseLayer;
+
         public ParticleBaseInfo()
         {
         }

@@ -4,6 +4,8 @@ namespace LogoScripts
 {
     public partial class ParticleLayerSet : MonoBehaviour
     {
+        public int TargetLayer;
+
         public ParticleLayerSet()
         {
         }

@@ -4,6 +4,18 @@ namespace LogoScripts
 {
     public partial class UVMoveAnimation : MonoBehaviour
     {
+        public Material TargetRenderer;
+        public int HorizontalNumber;
+        public int VerticalNumber;
+        public float delay;
+        public float waitToBegin;
+        public int NeedFrame;
+        private int count;
+        private int nowNumber;
+        private float nowTime;
+        private bool begin;
+        private Vector2 tempSize;
+
         public UVMoveAnimation()
         {
             this.HorizontalNumber = 2;
