@@ -35,7 +35,7 @@ namespace LogoScripts
         {
             if (NeedFrame != -1)
             {
-                this.count = -1;
+                this.count = NeedFrame;
             }
             else
             {
@@ -46,7 +46,7 @@ namespace LogoScripts
             tempSize.x = 1.0f / HorizontalNumber;
             tempSize.y = 1.0f / VerticalNumber;
             TargetRenderer.SetTextureScale("_MainTex", tempSize);
-            TargetRenderer.SetTextureOffset("_MainTex", new Vector2(nowNumber % HorizontalNumber * tempSize.x, 1.0f - tempSize.y - nowNumber / VerticalNumber * tempSize.y));
+            TargetRenderer.SetTextureOffset("_MainTex", new Vector2(nowNumber % HorizontalNumber * tempSize.x, 1.0f - tempSize.y - nowNumber / HorizontalNumber * tempSize.y));
         }
 
         private void LateUpdate()

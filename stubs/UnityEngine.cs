@@ -32,7 +32,7 @@ namespace UnityEngine
         {
             foreach (Component component in this.components)
             {
-                component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
+                component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, null);
             }
         }
     }

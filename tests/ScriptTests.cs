@@ -52,13 +52,14 @@ public class ScriptTests
         animation.HorizontalNumber = 4;
         animation.delay = 0.5f;
         animation.waitToBegin = 1f;
+        animation.NeedFrame = 6;
         Time.deltaTime = 0.5f;
         flipbook.SendMessage("Start");
         Assert.Equal(new Vector2(0.25f, 0.5f), material.GetTextureScale("_MainTex"));
         Vector2 firstFrame = new Vector2(0f, 0.5f);
         Assert.Equal(firstFrame, material.GetTextureOffset("_MainTex"));
-        // Two LateUpdates of waiting, then one frame each: frame 5 is on the second row, frame 8 wraps.
-        for (int i = 1; i <= 10; i++)
+        // Two LateUpdates of waiting, then one frame each: frame 5 is on the second row, frame 6 wraps.
+        for (int i = 1; i <= 8; i++)
         {
             flipbook.SendMessage("LateUpdate");
             if (i == 2)
