@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace LogoScripts
 {
-    public partial class EffectRotation : MonoBehaviour
+    public class EffectRotation : MonoBehaviour
     {
         public bool xRotate;
         public bool yRotate;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace LogoScripts
 {
-    public partial class ParticleLayerSet : MonoBehaviour
+    public class ParticleLayerSet : MonoBehaviour
     {
         public int TargetLayer;
 

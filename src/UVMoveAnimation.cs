@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace LogoScripts
 {
-    public partial class UVMoveAnimation : MonoBehaviour
+    public class UVMoveAnimation : MonoBehaviour
     {
         public Material TargetRenderer;
         public int HorizontalNumber;
