@@ -31,22 +31,22 @@ namespace LogoScripts
         {
             if (xRotate || yRotate || zRotate)
             {
-                float horizontal = 0, vertical = 0, def = 0;
+                float x = 0, y = 0, z = 0;
                 if (xRotate)
                 {
-                    horizontal = Time.deltaTime * Speed;
+                    x = Time.deltaTime * Speed;
                 }
                 if (yRotate)
                 {
-                    vertical = Time.deltaTime * Speed;
+                    y = Time.deltaTime * Speed;
                 }
                 if (zRotate)
                 {
-                    def = Time.deltaTime * Speed;
+                    z = Time.deltaTime * Speed;
                 }
                 // Each enabled axis gets the same step, e.g. Speed 10 at 60 fps is about 0.17° per
                 // frame. The step is added in local space.
-                transform.localEulerAngles += new Vector3(horizontal, vertical, def);
+                transform.localEulerAngles += new Vector3(x, y, z);
             }
         }
     }
