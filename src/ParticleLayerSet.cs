@@ -16,11 +16,10 @@ namespace LogoScripts
             // itself.
             foreach (Transform item in this.transform.GetComponentsInChildren<Transform>(true))
             {
-                GameObject temp = item.gameObject;
-                ParticleSystem ps = temp.GetComponent<ParticleSystem>();
+                ParticleSystem ps = item.GetComponent<ParticleSystem>();
                 if (ps != null)
                 {
-                    ParticleBaseInfo pbi = temp.GetComponent<ParticleBaseInfo>();
+                    ParticleBaseInfo pbi = item.GetComponent<ParticleBaseInfo>();
                     if (pbi != null)
                     {
                         // For example, TargetLayer 100 with BaseLayer 2 gives order 102. Particle
